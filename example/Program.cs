@@ -21,6 +21,7 @@ public static class Program {
 		foreach(string name in new[] { "MainPanel", "OptionsPanel", "InstructionPanel", "CreditPanel", "WinPanel", "CuestionText", "RoundNumberText", "RoundSlider", "InstructionText", "CardTypesText", "TicINever", "TicChallengues", "TicSex", "TicEvents", "TicCharacters", "TicMusic" })
 		{
 			GameObject com = Add(name, !off.Contains(name));
+			com.AddComponent<UIComponent>();
 			if(name == "CuestionText" || name == "RoundNumberText")
 			{
 				com.AddComponent<Text>();
@@ -32,7 +33,7 @@ public static class Program {
 		}
 		GameObject canvas = Add("CanvasGame", true);
 		canvas.tag = "canvasGame";
-		Add("AnswerPanel", false);
+		canvas.AddComponent<AnswerButton>().answerPanel = Add("AnswerPanel", false);
 		foreach(GameObject o in scene)
 		{
 			o.SendMessage("Start");
