@@ -3,7 +3,7 @@ using UnityEngine;
 
 public class GoogleMobileAdsDemoScript : MyAppManager {
 
-	public bool loaded;
+	bool loaded;
 	public int shownInterstitials;
 
 	void Start()

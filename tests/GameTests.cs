@@ -15,11 +15,11 @@ public class GameTests {
 		Func<object[]> fields = () => typeof(UIManager).GetFields().Select(f => f.GetValue(ui)).ToArray();
 		Assert.Same(ui, MyAppManager.uiManager);
 		Assert.Same(GameObject.FindGameObjectWithTag("canvasGame"), ui.answerButton);
+		object[] before = fields();
 		foreach(GameObject com in Program.scene.Where(o => o.GetComponent<UIComponent>() != null))
 		{
-			Assert.Contains(fields(), v => v == com || (v is Component c && c.gameObject == com));
+			Assert.Contains(before, v => v == com || (v is Component c && c.gameObject == com));
 		}
-		object[] before = fields();
 		ui.RegisterComponent(new GameObject("BotonDesconocido"));
 		Assert.Equal(before, fields());
 	}
