@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using System.Collections.Generic;
 
-public partial class UIManager : MyAppManager {
+public class UIManager : MyAppManager {
 
 	//paneles
 	public GameObject optionsPanel;
