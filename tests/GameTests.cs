@@ -1,4 +1,4 @@
-//pruebas de los trabajos del juego sobre la escena que monta el ejemplo
+//pruebas del juego sobre la escena que monta el ejemplo
 using System;
 using System.Collections.Generic;
 using System.Linq;
