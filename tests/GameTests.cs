@@ -31,9 +31,9 @@ public class GameTests {
 		UIManager ui = Program.BuildScene();
 		GameObject[] panels = { ui.mainPanel, ui.optionsPanel, ui.instructionPanel, ui.creditsPanel };
 		Action[] buttons = { ui.ShowMainPanel, ui.ShowOptionsPanel, ui.ShowInstructionPanel, ui.ShowCreditsPanel };
-		for(int i = 0; i < 4; i++)
+		for(int i = 0; i < panels.Length; i++)
 		{
-			for(int j = 0; j < 4; j++)
+			for(int j = 0; j < panels.Length; j++)
 			{
 				panels[j].SetActive(j != i);
 			}
@@ -63,7 +63,7 @@ public class GameTests {
 		Action[] toggles = { ui.INeverOnAndOff, ui.ChallengueOnAndOff, ui.SexTopicOnAndOff, ui.EventsOnAndOff, ui.CharactersOnAndOff };
 		GameObject[] tics = { ui.iNeverTic, ui.challengueTic, ui.sexCuestionTic, ui.eventsCuestionTic, ui.charactersTic };
 		Func<bool[]> topics = () => new[] { ui.iNeverTopic, ui.challengueTopic, ui.sexTopic, ui.events, ui.charactersTopic };
-		for(int i = 0; i < 5; i++)
+		for(int i = 0; i < toggles.Length; i++)
 		{
 			toggles[i]();
 			Assert.False(topics()[i] || tics[i].activeSelf);
